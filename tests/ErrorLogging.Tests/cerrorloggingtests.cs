@@ -40,6 +40,10 @@ namespace ErrorLogging.Tests
             Assert.Equal(1042L, entry.InstanceId);
             Assert.Equal(CConstant.STREVENTRESOURCENAME, entry.Source);
             Assert.Equal(EventLogEntryType.Information, entry.EntryType);
+
+            entry = LogWithLevel(3, 0x80040416, "Codeplug read failed");
+            Assert.Equal("2147746838, CComponent, Codeplug read failed, at Trace()", entry.Message);
+            Assert.Equal(0x0416L, entry.InstanceId);
         }
 
         [Theory]
