@@ -77,7 +77,7 @@ namespace ErrorLogging
                 strEvent += strMessage + CELConstants.COMMA_SPACE;
                 strEvent += strStackTrace;
 
-                m_objEventLog.WriteEntry(strEvent, objType, (int)(uiError & 0xFFFF));
+                m_objEventLog.WriteEntry(strEvent, objType, (int)(uiError & CConstant.IMAXUSHORT));
             }
             catch (System.Exception)
             {
