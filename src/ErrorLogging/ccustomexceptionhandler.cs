@@ -22,9 +22,8 @@ namespace ErrorLogging
         public static CCustomException CreateException(uint ErrorID, string ClassName,
                                                        string FunctionName, string Trace)
         {
-            CCustomException ex = new CCustomException(ErrorID, CELConstants.COMP_SOURCE,
-                                                       ClassName + CELConstants.COMMA_SPACE + FunctionName, Trace);
-            return ex;
+            return new CCustomException(ErrorID, CELConstants.COMP_SOURCE,
+                                        ClassName + CELConstants.COMMA_SPACE + FunctionName, Trace);
         }
 
         #endregion
